@@ -217,10 +217,9 @@ namespace PeldeTro.Forms
                 }
                 else if (commonDataOut.StatusCode == 401)
                 {
-                    // The token result replaces commonDataOut, so the caller's retry test sees
-                    // GetToken's status instead of the original 401. A retry happens only if
-                    // GetToken itself reports 401.
-                    commonDataOut = await getAPI.GetToken();
+                    // The key is renewed and commonDataOut keeps the 401, so the caller sees it
+                    // and requests the list once more.
+                    await getAPI.GetToken();
                     commonDataOut.StatusCode = commonDataOut.StatusCode;
                     commonDataOut.StatusMessage = commonDataOut.StatusMessage;
                 }
@@ -439,9 +438,9 @@ namespace PeldeTro.Forms
                     }
                     else if (commonDataOut.StatusCode == 401)
                     {
-                        // Same token handling as in GetStoreLocation. The caller decides whether
-                        // to retry from GetToken's returned status.
-                        commonDataOut = await getAPI.GetToken();
+                        // Same token handling as in GetStoreLocation. The caller sees the 401
+                        // and retries once.
+                        await getAPI.GetToken();
                         commonDataOut.StatusCode = commonDataOut.StatusCode;
                         commonDataOut.StatusMessage = commonDataOut.StatusMessage;
                     }
@@ -699,9 +698,9 @@ namespace PeldeTro.Forms
                 }
                 else if (commonDataOut.StatusCode == 401)
                 {
-                    // Same token handling as in GetStoreLocation. The caller decides whether to
-                    // retry from GetToken's returned status.
-                    commonDataOut = await getAPI.GetToken();
+                    // Same token handling as in GetStoreLocation. The caller sees the 401 and
+                    // retries once.
+                    await getAPI.GetToken();
                     commonDataOut.StatusCode = commonDataOut.StatusCode;
                     commonDataOut.StatusMessage = commonDataOut.StatusMessage;
                 }
@@ -1040,9 +1039,9 @@ namespace PeldeTro.Forms
                 }
                 else if (commonDataOut.StatusCode == 401)
                 {
-                    // Same token handling as in GetStoreLocation. The caller decides whether to
-                    // retry from GetToken's returned status.
-                    commonDataOut = await getAPI.GetToken();
+                    // Same token handling as in GetStoreLocation. The caller sees the 401 and
+                    // retries once.
+                    await getAPI.GetToken();
                     commonDataOut.StatusCode = commonDataOut.StatusCode;
                     commonDataOut.StatusMessage = commonDataOut.StatusMessage;
                 }
@@ -1176,9 +1175,9 @@ namespace PeldeTro.Forms
                 }
                 else if (commonDataOut.StatusCode == 401)
                 {
-                    // Same token handling as in GetStoreLocation. The caller decides whether to
-                    // retry from GetToken's returned status.
-                    commonDataOut = await getAPI.GetToken();
+                    // Same token handling as in GetStoreLocation. The caller sees the 401 and
+                    // retries once.
+                    await getAPI.GetToken();
                     commonDataOut.StatusCode = commonDataOut.StatusCode;
                     commonDataOut.StatusMessage = commonDataOut.StatusMessage;
                 }
