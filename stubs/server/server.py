@@ -118,5 +118,6 @@ class Handler(BaseHTTPRequestHandler):
 
 if __name__ == "__main__":
     port = int(sys.argv[1]) if len(sys.argv) > 1 else 5080
+    httpd = ThreadingHTTPServer(("localhost", port), Handler)
     print("Examination server stand-in on http://localhost:%d/" % port, flush=True)
-    ThreadingHTTPServer(("localhost", port), Handler).serve_forever()
+    httpd.serve_forever()
