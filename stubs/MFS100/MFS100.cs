@@ -52,8 +52,8 @@ namespace MANTRA
 
         readonly object sync = new object();
         bool initialized;
-        Thread captureThread;
-        volatile bool stopRequested;
+        // The running capture, null when none runs.
+        CancellationTokenSource capture;
 
         public MFS100(string key)
         {
@@ -112,52 +112,50 @@ namespace MANTRA
         /// </summary>
         public int StartCapture(int quality, int timeout, bool detectFinger)
         {
+            CancellationToken token;
             lock (sync)
             {
                 if (!initialized)
                 {
                     return NotInitialized;
                 }
-                if (captureThread != null && captureThread.IsAlive)
+                if (capture != null)
                 {
                     return CaptureRunning;
                 }
-                stopRequested = false;
-                captureThread = new Thread(() =>
-                {
-                    FingerData fingerData = Scan(quality, true);
-                    if (fingerData == null)
-                    {
-                        OnCaptureCompleted?.Invoke(false, NoCaptureRunning, "Capture stopped", null);
-                    }
-                    else
-                    {
-                        OnCaptureCompleted?.Invoke(true, Success, GetErrorMsg(Success), fingerData);
-                    }
-                });
-                captureThread.IsBackground = true;
-                captureThread.Start();
-                return Success;
+                capture = new CancellationTokenSource();
+                token = capture.Token;
             }
+            Thread worker = new Thread(() =>
+            {
+                FingerData fingerData = Scan(quality, token, true);
+                lock (sync)
+                {
+                    if (token.IsCancellationRequested)
+                    {
+                        return;
+                    }
+                    capture = null;
+                }
+                OnCaptureCompleted?.Invoke(true, Success, GetErrorMsg(Success), fingerData);
+            });
+            worker.IsBackground = true;
+            worker.Start();
+            return Success;
         }
 
         public int StopCapture()
         {
-            Thread running;
             lock (sync)
             {
-                running = captureThread;
-                if (running == null || !running.IsAlive)
+                if (capture == null)
                 {
                     return NoCaptureRunning;
                 }
-                stopRequested = true;
+                capture.Cancel();
+                capture = null;
+                return Success;
             }
-            if (running != Thread.CurrentThread)
-            {
-                running.Join();
-            }
-            return Success;
         }
 
         /// <summary>
@@ -169,20 +167,19 @@ namespace MANTRA
             {
                 return NotInitialized;
             }
-            fingerData = Scan(quality, false);
+            fingerData = Scan(quality, CancellationToken.None, false);
             return Success;
         }
 
         /// <summary>
-        /// Draws the finger in a few steps, raising OnPreview for each when asked; null when
-        /// StopCapture ended it first.
+        /// Draws the finger in a few steps, raising OnPreview for each when asked; null when the
+        /// capture was stopped first.
         /// </summary>
-        FingerData Scan(int quality, bool preview)
+        FingerData Scan(int quality, CancellationToken token, bool preview)
         {
             for (int frame = 1; frame <= PreviewFrames; frame++)
             {
-                Thread.Sleep(FrameDelay);
-                if (stopRequested)
+                if (token.WaitHandle.WaitOne(FrameDelay))
                 {
                     return null;
                 }
