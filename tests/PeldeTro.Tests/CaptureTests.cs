@@ -1,6 +1,8 @@
 using NUnit.Framework;
 using PeldeTro.Class;
+using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace PeldeTro.Tests
@@ -84,7 +86,7 @@ namespace PeldeTro.Tests
         }
 
         [Test]
-        public void Scanner_CaptureBeforeInitFails_InitThenCaptureShowsImage()
+        public void Scanner_CaptureBeforeInitFails_InitThenCaptureOrAutoCaptureShowsImage()
         {
             Screen.Run(async screen =>
             {
@@ -99,6 +101,13 @@ namespace PeldeTro.Tests
                 Image image = screen.Get<PictureBox>("picFinger").Image;
                 Assert.That(image, Is.Not.Null);
                 Assert.That(image.Size, Is.EqualTo(new Size(256, 360)));
+
+                // Auto Capture's button is hidden by the designer; its click still captures.
+                screen.Get<PictureBox>("picFinger").Image = null;
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(screen.Get<Button>("cmdAutoCapture"), new object[] { EventArgs.Empty });
+                await screen.UntilMessage("Capture Successfully");
+                Assert.That(screen.Get<PictureBox>("picFinger").Image, Is.Not.Null);
             });
         }
 
