@@ -537,7 +537,14 @@ namespace PeldeTro.Forms
                 IsThumbImpression = false;
 
                 // The panels are hidden until a lookup succeeds. This keeps the device buttons out
-                // of reach while mfs100 is still null.
+                // of reach until a lookup has created the scanner. The previous lookup's scanner is
+                // detached and released, so that a capture still running cannot end on this screen.
+                if (mfs100 != null)
+                {
+                    mfs100.OnPreview -= OnPreview;
+                    mfs100.OnCaptureCompleted -= OnCaptureCompleted;
+                    mfs100.Uninit();
+                }
                 picFinger.Image = null;
                 grpEmployeeDetails.Visible = false;
                 grpDeleteFingerprint.Visible = false;
@@ -640,12 +647,11 @@ namespace PeldeTro.Forms
 
                         // The server date is read with en-US rules (month first) and shown day
                         // first. For example, "03/04/2024 00:00:00" is read as 4 March and shown
-                        // as 04-03-2024. An empty or unparseable value throws here. The exception
-                        // is logged by the catch below, after the detail panels have already been
-                        // made visible.
-                        DateTime dateTime = System.DateTime.Parse(Common.checknullstring(employeeDetailsOut.EmployeeBiometricDetails.ExaminationDate),
-                           new System.Globalization.CultureInfo("en-US", true));
-                        lblExaminationDateValue.Text = dateTime.ToString("dd-MM-yyyy");
+                        // as 04-03-2024. An empty or unparseable value leaves the date blank, and
+                        // the lookup goes on.
+                        DateTime dateTime;
+                        lblExaminationDateValue.Text = System.DateTime.TryParse(Common.checknullstring(employeeDetailsOut.EmployeeBiometricDetails.ExaminationDate),
+                           new System.Globalization.CultureInfo("en-US", true), System.Globalization.DateTimeStyles.None, out dateTime) ? dateTime.ToString("dd-MM-yyyy") : "";
 
                         Id = Common.checknullstring(employeeDetailsOut.EmployeeBiometricDetails.Id);
                         OrgId = Common.checknullstring(employeeDetailsOut.EmployeeBiometricDetails.OrgId);
@@ -757,9 +763,9 @@ namespace PeldeTro.Forms
 
                         // Same en-US parse and dd-MM-yyyy display as in
                         // GetEmployeeBiometricDetails.
-                        DateTime dateTime = System.DateTime.Parse(Common.checknullstring(employeeDetailsOut.EmployeeBiometricDetails.ExaminationDate),
-                           new System.Globalization.CultureInfo("en-US", true));
-                        lblExaminationDateValue.Text = dateTime.ToString("dd-MM-yyyy");
+                        DateTime dateTime;
+                        lblExaminationDateValue.Text = System.DateTime.TryParse(Common.checknullstring(employeeDetailsOut.EmployeeBiometricDetails.ExaminationDate),
+                           new System.Globalization.CultureInfo("en-US", true), System.Globalization.DateTimeStyles.None, out dateTime) ? dateTime.ToString("dd-MM-yyyy") : "";
 
                         Id = Common.checknullstring(employeeDetailsOut.EmployeeBiometricDetails.Id);
                         OrgId = Common.checknullstring(employeeDetailsOut.EmployeeBiometricDetails.OrgId);
@@ -947,9 +953,9 @@ namespace PeldeTro.Forms
         // Update fingerprint to preview box
         private void OnPreview(FingerData fingerprintData)
         {
-            // Each preview frame starts its own thread to set the image. Any exception on that
-            // thread is swallowed, so a bad frame only skips that frame.
-            Thread th = new Thread(delegate ()
+            // Each preview frame is set on the UI thread, in the order the frames arrive. Any
+            // exception there is swallowed, so a bad frame only skips that frame.
+            picFinger.BeginInvoke((MethodInvoker)delegate ()
             {
                 try
                 {
@@ -963,7 +969,6 @@ namespace PeldeTro.Forms
                 {
                 }
             });
-            th.Start();
         }
 
         #endregion
@@ -988,9 +993,9 @@ namespace PeldeTro.Forms
 
                     if (commonDataOut.StatusCode == 401)
                     {
-                        await DeleteFingerPrint();
+                        commonDataOut = await DeleteFingerPrint();
                     }
-                    else if (commonDataOut.StatusCode == 1)
+                    if (commonDataOut.StatusCode == 1)
                     {
                         MessageBox.Show(commonDataOut.StatusMessage, Common.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -1129,9 +1134,9 @@ namespace PeldeTro.Forms
 
                     if (commonDataOut.StatusCode == 401)
                     {
-                        await AddFingerPrint();
+                        commonDataOut = await AddFingerPrint();
                     }
-                    else if (commonDataOut.StatusCode == 1)
+                    if (commonDataOut.StatusCode == 1)
                     {
                         MessageBox.Show(commonDataOut.StatusMessage, Common.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

@@ -39,6 +39,8 @@ namespace PeldeTro.Tests
         [Test]
         public void Open_FillsStoreLocationTypeAndRounds()
         {
+            // A stale key at opening: the lists come once a new key is had.
+            Common.AuthKey = "stale";
             Screen.Run(async screen =>
             {
                 Assert.That(screen.Items("cmbStoreLocation"), Is.EqualTo(new[] { "", "Central Store", "North Store" }));
@@ -120,11 +122,13 @@ namespace PeldeTro.Tests
                 screen.Click("cmdINIT");
                 screen.Click("cmdCapture");
                 await screen.UntilMessage("Fingerprint Capture Success. !!!");
+                Common.AuthKey = "stale";
                 screen.Click("cmdSave");
                 await screen.UntilMessage("Thumb impression saved successfully");
 
                 await screen.Search("E1001");
                 Assert.That(screen.Get<GroupBox>("grpDeleteFingerprint").Visible, Is.True);
+                Common.AuthKey = "stale";
                 screen.Click("cmdDelete");
                 await screen.UntilMessage("Thumb impression deleted successfully");
 
