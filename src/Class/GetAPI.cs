@@ -31,9 +31,9 @@ namespace PeldeTro.Class
                     {
                         if (response.IsSuccessStatusCode)
                         {
-                            string ResponseCode = await response.Content.ReadAsStringAsync();
-                            output = JsonConvert.DeserializeObject<CommonDataOut>(ResponseCode);
-                            output.Data = ResponseCode;
+                            string ResponseText = await response.Content.ReadAsStringAsync();
+                            output = JsonConvert.DeserializeObject<CommonDataOut>(ResponseText);
+                            output.Data = ResponseText;
                         }
                         else
                         {

@@ -42,13 +42,11 @@ namespace PeldeTro.Class
                     {
                         if (response.IsSuccessStatusCode)
                         {
-                            string ResponseCode = await response.Content.ReadAsStringAsync();
-                            LoginOut d = new LoginOut();
+                            string ResponseText = await response.Content.ReadAsStringAsync();
                             // If the reply body is the JSON literal null, DeserializeObject
                             // returns null and this method returns null instead of an object.
                             // Malformed JSON throws and is reported as "-1".
-                            d = JsonConvert.DeserializeObject<LoginOut>(ResponseCode);
-                            output = d;
+                            output = JsonConvert.DeserializeObject<LoginOut>(ResponseText);
                         }
                         else
                         {
@@ -62,7 +60,7 @@ namespace PeldeTro.Class
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // "-1" marks a transport, header or parse failure, as opposed to an HTTP status
                 // from the server. The exception detail is dropped, so only this fixed message
@@ -90,10 +88,8 @@ namespace PeldeTro.Class
                     {
                         if (response.IsSuccessStatusCode)
                         {
-                            string ResponseCode = await response.Content.ReadAsStringAsync();
-                            DropDownOut d = new DropDownOut();
-                            d = JsonConvert.DeserializeObject<DropDownOut>(ResponseCode);
-                            output = d;
+                            string ResponseText = await response.Content.ReadAsStringAsync();
+                            output = JsonConvert.DeserializeObject<DropDownOut>(ResponseText);
 
                         }
                         else
@@ -104,7 +100,7 @@ namespace PeldeTro.Class
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 output.StatusCode = "-1";
                 output.StatusMessage = "Request failure, please contact to system administrator.";
@@ -128,10 +124,8 @@ namespace PeldeTro.Class
                     {
                         if (response.IsSuccessStatusCode)
                         {
-                            string ResponseCode = await response.Content.ReadAsStringAsync();
-                            RoundOut d = new RoundOut();
-                            d = JsonConvert.DeserializeObject<RoundOut>(ResponseCode);
-                            output = d;
+                            string ResponseText = await response.Content.ReadAsStringAsync();
+                            output = JsonConvert.DeserializeObject<RoundOut>(ResponseText);
                         }
                         else
                         {
@@ -141,7 +135,7 @@ namespace PeldeTro.Class
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 output.StatusCode = "-1";
                 output.StatusMessage = "Request failure, please contact to system administrator.";
@@ -166,10 +160,8 @@ namespace PeldeTro.Class
                     {
                         if (response.IsSuccessStatusCode)
                         {
-                            string ResponseCode = await response.Content.ReadAsStringAsync();
-                            EmployeeDetailsOut d = new EmployeeDetailsOut();
-                            d = JsonConvert.DeserializeObject<EmployeeDetailsOut>(ResponseCode);
-                            output = d;
+                            string ResponseText = await response.Content.ReadAsStringAsync();
+                            output = JsonConvert.DeserializeObject<EmployeeDetailsOut>(ResponseText);
 
                         }
                         else
@@ -180,7 +172,7 @@ namespace PeldeTro.Class
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 output.StatusCode = "-1";
                 output.StatusMessage = "Request failure, please contact to system administrator.";
@@ -205,10 +197,8 @@ namespace PeldeTro.Class
                     {
                         if (response.IsSuccessStatusCode)
                         {
-                            string ResponseCode = await response.Content.ReadAsStringAsync();
-                            CaptureOut d = new CaptureOut();
-                            d = JsonConvert.DeserializeObject<CaptureOut>(ResponseCode);
-                            output = d;
+                            string ResponseText = await response.Content.ReadAsStringAsync();
+                            output = JsonConvert.DeserializeObject<CaptureOut>(ResponseText);
                         }
                         else
                         {
@@ -218,7 +208,7 @@ namespace PeldeTro.Class
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 output.StatusCode = "-1";
                 output.StatusMessage = "Request failure, please contact to system administrator.";
