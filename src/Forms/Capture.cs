@@ -86,19 +86,17 @@ namespace PeldeTro.Forms
         {
             try
             {
-                CommonDataOut commonDataOut = new CommonDataOut();
-
                 grpEmployeeDetails.Visible = false;
                 grpDeleteFingerprint.Visible = false;
                 grpAddFingerprint.Visible = false;
 
-                if (Common.IsOldLordefen == true)
+                if (Common.IsOldLordefen)
                 {
                     await GetStoreLocationOld();
                 }
                 else
                 {
-                    commonDataOut = await GetStoreLocation();
+                    CommonDataOut commonDataOut = await GetStoreLocation();
 
                     // On 401, GetStoreLocation has already asked GetAPI.GetToken for a token, so
                     // the list is requested once more. The result of this second call is not
@@ -159,8 +157,7 @@ namespace PeldeTro.Forms
 
                 if (commonDataOut.StatusCode == 1)
                 {
-                    DropDownOut dropDownOut = new DropDownOut();
-                    dropDownOut = JsonConvert.DeserializeObject<DropDownOut>(commonDataOut.Data);
+                    DropDownOut dropDownOut = JsonConvert.DeserializeObject<DropDownOut>(commonDataOut.Data);
 
                     cmbStoreLocation.Items.Clear();
                     cmbStoreLocation.DataSource = null;
@@ -169,7 +166,6 @@ namespace PeldeTro.Forms
                     // Index 0 is always a blank placeholder with Value 0. Every "SelectedIndex >
                     // 0" and "<= 0" check in this form relies on it, so a real entry must never be
                     // inserted at index 0.
-                    comboboxItem = new ComboboxItem();
                     comboboxItem.Text = "";
                     comboboxItem.Value = 0;
                     this.cmbStoreLocation.Items.Add(comboboxItem);
@@ -220,8 +216,6 @@ namespace PeldeTro.Forms
                     // The key is renewed and commonDataOut keeps the 401, so the caller sees it
                     // and requests the list once more.
                     await getAPI.GetToken();
-                    commonDataOut.StatusCode = commonDataOut.StatusCode;
-                    commonDataOut.StatusMessage = commonDataOut.StatusMessage;
                 }
                 else
                 {
@@ -254,18 +248,15 @@ namespace PeldeTro.Forms
                     UserId = AppGlobal.Cache["UserId"].ToString(),
                     IsObsolete = false,
                 };
-                DropDownOut dropDownOut = new DropDownOut();
                 String jsonString = JsonConvert.SerializeObject(obj);  //input serializeobject
 
-                dropDownOut = await getAPI.GetDropDownAPICall(apiUrl, jsonString);
+                DropDownOut dropDownOut = await getAPI.GetDropDownAPICall(apiUrl, jsonString);
                 // The old API reports status as a string, so the comparison is with "1", not 1.
                 if (dropDownOut.StatusCode == "1")
                 {
                     cmbStoreLocation.Items.Clear();
                     cmbStoreLocation.DataSource = null;
                     ComboboxItem comboboxItem = new ComboboxItem();
-
-                    comboboxItem = new ComboboxItem();
                     comboboxItem.Text = "";
                     comboboxItem.Value = 0;
                     this.cmbStoreLocation.Items.Add(comboboxItem);
@@ -326,14 +317,13 @@ namespace PeldeTro.Forms
         {
             try
             {
-                CommonDataOut commonDataOut = new CommonDataOut();
-                if (Common.IsOldLordefen == true)
+                if (Common.IsOldLordefen)
                 {
                     await GetRoundOld();
                 }
                 else
                 {
-                    commonDataOut = await GetRound();
+                    CommonDataOut commonDataOut = await GetRound();
 
                     if (commonDataOut.StatusCode == 401)
                     {
@@ -354,14 +344,13 @@ namespace PeldeTro.Forms
         {
             try
             {
-                CommonDataOut commonDataOut = new CommonDataOut();
-                if (Common.IsOldLordefen == true)
+                if (Common.IsOldLordefen)
                 {
                     await GetRoundOld();
                 }
                 else
                 {
-                    commonDataOut = await GetRound();
+                    CommonDataOut commonDataOut = await GetRound();
 
                     if (commonDataOut.StatusCode == 401)
                     {
@@ -408,8 +397,7 @@ namespace PeldeTro.Forms
 
                     if (commonDataOut.StatusCode == 1)
                     {
-                        RoundOut roundOut = new RoundOut();
-                        roundOut = JsonConvert.DeserializeObject<RoundOut>(commonDataOut.Data);
+                        RoundOut roundOut = JsonConvert.DeserializeObject<RoundOut>(commonDataOut.Data);
 
                         // The round list is rebuilt from scratch on every store location or
                         // examination type change. Index 1 is then auto-selected, so Search never
@@ -417,8 +405,6 @@ namespace PeldeTro.Forms
                         cmbRound.Items.Clear();
                         cmbRound.DataSource = null;
                         ComboboxItem comboboxItem = new ComboboxItem();
-
-                        comboboxItem = new ComboboxItem();
                         comboboxItem.Text = "";
                         comboboxItem.Value = 0;
                         this.cmbRound.Items.Add(comboboxItem);
@@ -441,8 +427,6 @@ namespace PeldeTro.Forms
                         // Same token handling as in GetStoreLocation. The caller sees the 401
                         // and retries once.
                         await getAPI.GetToken();
-                        commonDataOut.StatusCode = commonDataOut.StatusCode;
-                        commonDataOut.StatusMessage = commonDataOut.StatusMessage;
                     }
                     else
                     {
@@ -479,17 +463,14 @@ namespace PeldeTro.Forms
                         MainTypeId = ((ComboboxItem)this.cmbExaminationType.SelectedItem).Value.ToString(),
                         IsObsolete = false,
                     };
-                    RoundOut roundOut = new RoundOut();
                     String jsonString = JsonConvert.SerializeObject(obj);  //input serializeobject
 
-                    roundOut = await getAPI.GetRoundAPICall(apiUrl, jsonString);
+                    RoundOut roundOut = await getAPI.GetRoundAPICall(apiUrl, jsonString);
                     if (roundOut.StatusCode == "1")
                     {
                         cmbRound.Items.Clear();
                         cmbRound.DataSource = null;
                         ComboboxItem comboboxItem = new ComboboxItem();
-
-                        comboboxItem = new ComboboxItem();
                         comboboxItem.Text = "";
                         comboboxItem.Value = 0;
                         this.cmbRound.Items.Add(comboboxItem);
@@ -578,14 +559,13 @@ namespace PeldeTro.Forms
                     return;
                 }
 
-                CommonDataOut commonDataOut = new CommonDataOut();
-                if (Common.IsOldLordefen == true)
+                if (Common.IsOldLordefen)
                 {
                     await GetEmployeeBiometricDetailsOld();
                 }
                 else
                 {
-                    commonDataOut = await GetEmployeeBiometricDetails();
+                    CommonDataOut commonDataOut = await GetEmployeeBiometricDetails();
 
                     if (commonDataOut.StatusCode == 401)
                     {
@@ -630,8 +610,7 @@ namespace PeldeTro.Forms
 
                 if (commonDataOut.StatusCode == 1)
                 {
-                    EmployeeDetailsOut employeeDetailsOut = new EmployeeDetailsOut();
-                    employeeDetailsOut = JsonConvert.DeserializeObject<EmployeeDetailsOut>(commonDataOut.Data);
+                    EmployeeDetailsOut employeeDetailsOut = JsonConvert.DeserializeObject<EmployeeDetailsOut>(commonDataOut.Data);
 
                     // A response is treated as a real employee only if it has a non-empty employee
                     // code and a non-zero OrgId. Anything else hides all panels and shows "Please
@@ -663,7 +642,7 @@ namespace PeldeTro.Forms
 
                         // The delete panel is shown only when the server reports that a thumb
                         // impression is already stored for this examination.
-                        if (employeeDetailsOut.EmployeeBiometricDetails.IsThumbImpression == true)
+                        if (employeeDetailsOut.EmployeeBiometricDetails.IsThumbImpression)
                         {
                             grpDeleteFingerprint.Visible = true;
                         }
@@ -685,7 +664,7 @@ namespace PeldeTro.Forms
                         mfs100.OnPreview += OnPreview;
                         mfs100.OnCaptureCompleted += OnCaptureCompleted;
 
-                        if (mfs100.IsConnected() == true)
+                        if (mfs100.IsConnected())
                         {
                             MessageBox.Show("Biomatrics Device Connected !!", Common.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -707,8 +686,6 @@ namespace PeldeTro.Forms
                     // Same token handling as in GetStoreLocation. The caller sees the 401 and
                     // retries once.
                     await getAPI.GetToken();
-                    commonDataOut.StatusCode = commonDataOut.StatusCode;
-                    commonDataOut.StatusMessage = commonDataOut.StatusMessage;
                 }
                 else
                 {
@@ -744,11 +721,9 @@ namespace PeldeTro.Forms
                     EmployeeCode = txtEmployeeCode.Text.Trim()
                 };
 
-                EmployeeDetailsOut employeeDetailsOut = new EmployeeDetailsOut();
-
                 String jsonString = JsonConvert.SerializeObject(obj);  //input serializeobject
 
-                employeeDetailsOut = await getAPI.GetBiomatrixAPICall(apiUrl, jsonString);
+                EmployeeDetailsOut employeeDetailsOut = await getAPI.GetBiomatrixAPICall(apiUrl, jsonString);
 
                 if (employeeDetailsOut.StatusCode == "1")
                 {
@@ -775,7 +750,7 @@ namespace PeldeTro.Forms
                         IsSignature = employeeDetailsOut.EmployeeBiometricDetails.IsSignature;
                         IsThumbImpression = employeeDetailsOut.EmployeeBiometricDetails.IsThumbImpression;
 
-                        if (employeeDetailsOut.EmployeeBiometricDetails.IsThumbImpression == true)
+                        if (employeeDetailsOut.EmployeeBiometricDetails.IsThumbImpression)
                         {
                             grpDeleteFingerprint.Visible = true;
                         }
@@ -791,7 +766,7 @@ namespace PeldeTro.Forms
                         mfs100.OnPreview += OnPreview;
                         mfs100.OnCaptureCompleted += OnCaptureCompleted;
 
-                        if (mfs100.IsConnected() == true)
+                        if (mfs100.IsConnected())
                         {
                             MessageBox.Show("Biomatrics Device Connected !!", Common.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -982,14 +957,13 @@ namespace PeldeTro.Forms
         {
             try
             {
-                CommonDataOut commonDataOut = new CommonDataOut();
-                if (Common.IsOldLordefen == true)
+                if (Common.IsOldLordefen)
                 {
                     await DeleteFingerPrintOld();
                 }
                 else
                 {
-                    commonDataOut = await DeleteFingerPrint();
+                    CommonDataOut commonDataOut = await DeleteFingerPrint();
 
                     if (commonDataOut.StatusCode == 401)
                     {
@@ -1039,16 +1013,13 @@ namespace PeldeTro.Forms
 
                 if (commonDataOut.StatusCode == 1)
                 {
-                    CaptureOut captureOut = new CaptureOut();
-                    captureOut = JsonConvert.DeserializeObject<CaptureOut>(commonDataOut.Data);
+                    CaptureOut captureOut = JsonConvert.DeserializeObject<CaptureOut>(commonDataOut.Data);
                 }
                 else if (commonDataOut.StatusCode == 401)
                 {
                     // Same token handling as in GetStoreLocation. The caller sees the 401 and
                     // retries once.
                     await getAPI.GetToken();
-                    commonDataOut.StatusCode = commonDataOut.StatusCode;
-                    commonDataOut.StatusMessage = commonDataOut.StatusMessage;
                 }
                 else
                 {
@@ -1086,11 +1057,9 @@ namespace PeldeTro.Forms
                     EmpThumbImpression = "",
                 };
 
-                CaptureOut captureOut = new CaptureOut();
-
                 String jsonString = JsonConvert.SerializeObject(obj);  //input serializeobject
 
-                captureOut = await getAPI.AddDeleteAPICall(apiUrl, jsonString);
+                CaptureOut captureOut = await getAPI.AddDeleteAPICall(apiUrl, jsonString);
 
                 // The success and failure branches show the same server message and differ only in
                 // the icon.
@@ -1123,14 +1092,13 @@ namespace PeldeTro.Forms
         {
             try
             {
-                CommonDataOut commonDataOut = new CommonDataOut();
-                if (Common.IsOldLordefen == true)
+                if (Common.IsOldLordefen)
                 {
                     await AddFingerPrintOld();
                 }
                 else
                 {
-                    commonDataOut = await AddFingerPrint();
+                    CommonDataOut commonDataOut = await AddFingerPrint();
 
                     if (commonDataOut.StatusCode == 401)
                     {
@@ -1175,16 +1143,13 @@ namespace PeldeTro.Forms
 
                 if (commonDataOut.StatusCode == 1)
                 {
-                    CaptureOut captureOut = new CaptureOut();
-                    captureOut = JsonConvert.DeserializeObject<CaptureOut>(commonDataOut.Data);
+                    CaptureOut captureOut = JsonConvert.DeserializeObject<CaptureOut>(commonDataOut.Data);
                 }
                 else if (commonDataOut.StatusCode == 401)
                 {
                     // Same token handling as in GetStoreLocation. The caller sees the 401 and
                     // retries once.
                     await getAPI.GetToken();
-                    commonDataOut.StatusCode = commonDataOut.StatusCode;
-                    commonDataOut.StatusMessage = commonDataOut.StatusMessage;
                 }
                 else
                 {
@@ -1220,11 +1185,9 @@ namespace PeldeTro.Forms
                     EmpThumbImpression = Common.checknullstring(Common.ImageToBase64(picFinger.Image, System.Drawing.Imaging.ImageFormat.Jpeg)),
                 };
 
-                CaptureOut captureOut = new CaptureOut();
-
                 String jsonString = JsonConvert.SerializeObject(obj);  //input serializeobject
 
-                captureOut = await getAPI.AddDeleteAPICall(apiUrl, jsonString);
+                CaptureOut captureOut = await getAPI.AddDeleteAPICall(apiUrl, jsonString);
 
                 // The success and failure branches show the same server message and differ only in
                 // the icon.
