@@ -651,8 +651,8 @@ namespace PeldeTro.Forms
                             grpDeleteFingerprint.Visible = false;
                         }
 
-                        // Device callbacks and the preview threads set picFinger.Image from
-                        // threads other than the UI thread. Turning this check off stops WinForms
+                        // OnCaptureCompleted and Auto Capture set picFinger.Image from threads
+                        // other than the UI thread. Turning this check off stops WinForms
                         // from throwing InvalidOperationException on those cross-thread calls. The
                         // setting is process-wide, so it affects every control in the application,
                         // not just this form.
