@@ -1,6 +1,6 @@
 namespace PeldeTro.Forms
 {
-    using global::Newtonsoft.Json;
+    using Newtonsoft.Json;
     using MANTRA;
     using PeldeTro.Class;
     using System;
